@@ -13,12 +13,11 @@ public static class MouseLock
 			mouseLocked = value;
 			Cursor.visible = !value;
 
-			// Only showing the cursor releases its lock; hiding it leaves lockState unchanged.
 			if(Cursor.visible)
 			{
 				Cursor.lockState = CursorLockMode.None;
 			}else{
-
+				Cursor.lockState = CursorLockMode.Locked;
 			}
 		}
 	}

@@ -50,7 +50,10 @@ public class Tests {
 	}
 
 	[Fact]
-	public void MouseLockShowsAndFreesTheCursor() {
+	public void MouseLockHidesAndLocksTheCursorThenShowsAndFreesIt() {
+		MouseLock.MouseLocked = true;
+		Assert.False(Cursor.visible);
+		Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
 		MouseLock.MouseLocked = false;
 		Assert.True(Cursor.visible);
 		Assert.Equal(CursorLockMode.None, Cursor.lockState);
