@@ -65,7 +65,7 @@ public class EnemyController : MonoBehaviour {
 		{
 			transform.LookAt(player);
 			GetComponent<Animator>().Play("shoot");
-			GameObject aBullet2 = (GameObject)Instantiate(EnemyBullet, EnemyBulletSpawn.position, EnemyBulletSpawn.rotation);
+			GameObject aBullet2 = Instantiate(EnemyBullet, EnemyBulletSpawn.position, EnemyBulletSpawn.rotation);
 			// The bullet prefab needs a Rigidbody and flies along the spawn's forward, which faces
 			// the player.
 			aBullet2.GetComponent<Rigidbody>().velocity = aBullet2.transform.forward * speed;
