@@ -65,10 +65,10 @@ public class EnemyController : MonoBehaviour {
 		{
 			transform.LookAt(player);
 			GetComponent<Animator>().Play("shoot");
-			GameObject aBullet2 = Instantiate(EnemyBullet, EnemyBulletSpawn.position, EnemyBulletSpawn.rotation);
+			GameObject bullet = Instantiate(EnemyBullet, EnemyBulletSpawn.position, EnemyBulletSpawn.rotation);
 			// The bullet prefab needs a Rigidbody and flies along the spawn's forward, which faces
 			// the player.
-			aBullet2.GetComponent<Rigidbody>().velocity = aBullet2.transform.forward * speed;
+			bullet.GetComponent<Rigidbody>().velocity = bullet.transform.forward * speed;
 
 			hm.Pause(); 
 			shootTime = 1.0f;
